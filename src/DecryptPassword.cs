@@ -24,12 +24,11 @@ using SYSLocalLibrary;
         m_objLogFile = log4net.LogManager.GetLogger("DecryptPassword");
         InitializeComponent();
         //Get Short Cut Keys from Resource Manager.
+        m_objClassResourceManager = new ClassResourceManager("PDF_Merge", System.Reflection.Assembly.GetExecutingAssembly());
         m_dictShortcutKeys = m_objClassResourceManager.m_dictShortcutKeys;
       }
       catch (Exception ex)
       {
-        // m_objClassResourceManager is never assigned here, so reading its shortcut map throws
-        // inside this try and ends up in this log entry, leaving m_dictShortcutKeys null.
         m_objLogFile.Error("Function Name" + s_funcName + ex.ToString());
       }
     }
@@ -40,8 +39,6 @@ using SYSLocalLibrary;
       bool bKeyEnable= false;
       try
       {
-        // When the shortcut map is null this throws, the catch logs it, and false is returned,
-        // which hands the key back to normal processing.
         if (m_dictShortcutKeys.ContainsKey((int)keyData))
         {
           //Get the method name from respective keys.

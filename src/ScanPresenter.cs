@@ -8,7 +8,6 @@ using SysFramework.Tools;
 using Aspose.Pdf;
 using System.Linq;
 using System.Drawing;
-using CDT.UIControlAttributes;
 using System.Runtime.CompilerServices;
 
 namespace PDF_Merge
@@ -155,11 +154,11 @@ namespace PDF_Merge
                             {
                                 if (m_objDataTable.Rows.Count != 0)
                                 {
-                                    // b_result keeps only the latest check, so the IsDublicate
-                                    // flag below depends on the last file that was checked.
-                                    b_result = checkFileAlreadyAdded(AddedFile);
-                                    if (b_result)
+                                    // b_result stays true once any file is a duplicate, so the
+                                    // IsDublicate flag below reports every duplicate skipped.
+                                    if (checkFileAlreadyAdded(AddedFile))
                                     {
+                                        b_result = true;
                                         continue;
                                     }
                                 }

@@ -1159,8 +1159,14 @@ namespace PDF_Merge
                             // For example, moving index 3 up removes it and inserts a copy at 2,
                             // then selects row 2 so that a second click keeps moving the same
                             // file.
+                            // Each file's password cell keeps its read-only state, which Mono
+                            // leaves at the row position.
+                            bool l_bMovedReadOnly = gv_Files.Rows[selectedrowindex].Cells[2].ReadOnly;
+                            bool l_bOtherReadOnly = gv_Files.Rows[selectedrowindex - 1].Cells[2].ReadOnly;
                             m_objDataTable.Rows.RemoveAt(selectedrowindex);
                             m_objDataTable.Rows.InsertAt(dr, selectedrowindex - 1);
+                            gv_Files.Rows[selectedrowindex - 1].Cells[2].ReadOnly = l_bMovedReadOnly;
+                            gv_Files.Rows[selectedrowindex].Cells[2].ReadOnly = l_bOtherReadOnly;
                             gv_Files.ClearSelection();
                             gv_Files.Rows[selectedrowindex - 1].Selected = true;
                             Common.CurrentIndex = selectedrowindex - 1;
@@ -1283,8 +1289,14 @@ namespace PDF_Merge
                         {
                             // This mirrors Move Up: the row is removed and inserted at index + 1,
                             // and the selection and CurrentIndex follow it.
+                            // Each file's password cell keeps its read-only state, which Mono
+                            // leaves at the row position.
+                            bool l_bMovedReadOnly = gv_Files.Rows[selectedrowindex].Cells[2].ReadOnly;
+                            bool l_bOtherReadOnly = gv_Files.Rows[selectedrowindex + 1].Cells[2].ReadOnly;
                             m_objDataTable.Rows.RemoveAt(selectedrowindex);
                             m_objDataTable.Rows.InsertAt(dr, selectedrowindex + 1);
+                            gv_Files.Rows[selectedrowindex + 1].Cells[2].ReadOnly = l_bMovedReadOnly;
+                            gv_Files.Rows[selectedrowindex].Cells[2].ReadOnly = l_bOtherReadOnly;
                             gv_Files.ClearSelection();
                             gv_Files.Rows[selectedrowindex + 1].Selected = true;
                             Common.CurrentIndex = selectedrowindex + 1;
