@@ -57,6 +57,9 @@ namespace PDF_Merge
       try
       {
         // The worker reads its own copy, so the Add tab's grid stays on the UI thread.
+        // A password typed into the current row stays a proposed value until its edit ends.
+        foreach (DataRow l_objRow in p_objDataTable.Rows)
+          l_objRow.EndEdit();
         m_objDataTable = p_objDataTable.Copy();
         m_strDestination = p_strDestination;
         m_strSourceFolder = p_strSourceFolder;

@@ -70,8 +70,8 @@ namespace PDF_Merge.Tests
                                 Alerts.Add(Get<string>(l_form, "msgbox_text"));
                                 l_form.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
                             }
-                            else if (OnForm(l_form))
-                                OnForm = f => false;
+                            else
+                                OnForm(l_form);
                         }
                     };
                     l_timer.Start();
@@ -136,11 +136,12 @@ namespace PDF_Merge.Tests
         /// <summary>Answers the next file dialog with these files, typed into "File name:".</summary>
         protected void ChooseFiles(params string[] p_files)
         {
+            Func<Form, bool> l_other = OnForm;
             OnForm = f =>
             {
                 OpenFileDialog l_dialog = f.GetType().Name == "DialogForm" ? Get<object>(f, "owner") as OpenFileDialog : null;
                 if (l_dialog == null)
-                    return false;
+                    return l_other(f);
                 Get<ComboBox>(l_dialog, "fileNameComboBox").Text = string.Join(" ", p_files.Select(p => "\"" + p + "\""));
                 Get<Button>(l_dialog, "openSaveButton").PerformClick();
                 return true;
@@ -150,11 +151,12 @@ namespace PDF_Merge.Tests
         /// <summary>Answers the next folder browser with this folder.</summary>
         protected void ChooseFolder(string p_folder)
         {
+            Func<Form, bool> l_other = OnForm;
             OnForm = f =>
             {
                 FolderBrowserDialog l_dialog = f.GetType().Name == "DialogForm" ? Get<object>(f, "owner") as FolderBrowserDialog : null;
                 if (l_dialog == null)
-                    return false;
+                    return l_other(f);
                 typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(l_dialog, p_folder);
                 f.DialogResult = DialogResult.OK;
                 return true;
