@@ -135,6 +135,14 @@ namespace PDF_Merge.Tests
         });
 
         [Fact]
+        public void ChangeTakesTheDestinationFromTheFolderBrowser() => Ui(() =>
+        {
+            ChooseFolder(Dir);
+            Scan.btn_changepath.PerformClick();
+            Assert.Equal(Dir, Get<TextBox>(Scan, "txt_savingpath").Text);
+        });
+
+        [Fact]
         public void RemoveChecksForFilesAndAnExistingDestinationFirst() => Ui(() =>
         {
             Scan.btn_merge.PerformClick();
@@ -148,7 +156,7 @@ namespace PDF_Merge.Tests
         });
     }
 
-    public class ReActivateTests : UiTest
+    public class HelpMenuTests : UiTest
     {
         private readonly string m_pcf = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "pad.pcf");
 
@@ -168,5 +176,14 @@ namespace PDF_Merge.Tests
                 Assert.False(File.Exists(m_pcf));
             });
         }
+
+        [Fact]
+        public void AboutUsNamesTheProductAndExitClosesTheWindow() => Ui(() =>
+        {
+            Get<ToolStripMenuItem>(Scan, "aboutus").PerformClick();
+            Assert.Contains(Common.AppName + " " + Common.APPVERSION, Alerts.Single());
+            Get<ToolStripMenuItem>(Scan, "exit_toolStripMenuItem").PerformClick();
+            Assert.False(Main.Visible);
+        });
     }
 }
