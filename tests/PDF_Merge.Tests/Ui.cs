@@ -40,7 +40,7 @@ namespace PDF_Merge.Tests
         /// </summary>
         protected void Ui(Action p_body)
         {
-            if (s_work.Count == 0 && !s_started)
+            if (!s_started)
             {
                 s_started = true;
                 Thread l_ui = new Thread(() => { foreach (Action l_work in s_work.GetConsumingEnumerable()) l_work(); }) { IsBackground = true };
