@@ -91,7 +91,6 @@ namespace PDF_Merge
     [MethodImpl(MethodImplOptions.NoInlining)]
     public void WatermarkApplyerAspose(string p_strPath, string p_strOutputFolder, int p_intPageIndex, string p_strPassword, ref iTextSharp.text.Document p_objDocument, string p_strSourceFolder, bool p_bIsPreview)
     {
-      string l_strFunctionName = "WatermarkApplyerAspose";
       PdfReader l_objReader = null;
       try
       {
@@ -145,13 +144,9 @@ namespace PDF_Merge
           l_objStamper.Close();
         }
       }
-      catch (Exception ex)
-      {
-        m_objLogFile.Error("Function Name" + l_strFunctionName + ex);
-        throw;
-      }
       finally
       {
+        // Failures go to the caller, which logs them.
         if (l_objReader != null)
           l_objReader.Close();
       }
