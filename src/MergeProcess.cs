@@ -95,6 +95,8 @@ namespace PDF_Merge
       try
       {
         byte[] l_bytPassword = string.IsNullOrEmpty(p_strPassword) ? null : DocWriter.GetIsoBytes(p_strPassword);
+        // The open password is enough to write the file again; PdfStamper otherwise asks for the owner's.
+        PdfReader.AllowOpenWithFullPermissions = true;
         l_objReader = new PdfReader(p_strPath, l_bytPassword);
         if (p_bIsPreview)
           l_objReader.SelectPages(new List<int> { p_intPageIndex + 1 });

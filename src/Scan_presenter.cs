@@ -468,7 +468,10 @@ namespace PDF_Merge
                 {
                     // Rows, columns and constraints are cleared before AddColumsInGridView
                     // rebuilds the schema, so the new columns do not clash with the old ones.
+                    // As for Remove All, RowLeave writes nothing while the rows are cleared.
+                    Common.RemoveAllbtnClicked = true;
                     m_objDataTable.Rows.Clear();
+                    Common.RemoveAllbtnClicked = false;
                     m_objDataTable.Columns.Clear();
                     m_objDataTable.Constraints.Clear();
                     m_objPresenter.AddColumsInGridView();

@@ -34,7 +34,9 @@ namespace PDF_Merge.Tests
         public void RemoveWritesWatermarkFreeCopiesOfOpenAndProtectedFiles() => Ui(() =>
         {
             string l_open = MakePdf(Path.Combine(Dir, "in", "open.pdf"));
-            string l_locked = MakePdf(Path.Combine(Dir, "in", "locked.pdf"), 2, "secret");
+            string l_locked = MakePdf(Path.Combine(Dir, "in", "locked.pdf"), 2, "secret", "owner");
+            // The open password is enough: a DecryptPassword dialog is skipped, and the row fails.
+            AnswerPasswords(new string[] { null });
             Assert.Equal(new[] { Common.Completed, Common.Completed }, Run(new[] { l_open, l_locked }, null, "secret"));
             Assert.Contains(Common.AttachmentExtract, Alerts);
             Assert.Throws<BadPasswordException>(() => new PdfReader(Output("locked.pdf")));
@@ -131,16 +133,16 @@ namespace PDF_Merge.Tests
         [Fact]
         public void BackWithYesKeepsTheListAndWithNoClearsItAndTheOptions() => Ui(() =>
         {
-            string l_file = MakePdf(Path.Combine(Dir, "in", "a.pdf"), 1);
+            string[] l_files = Enumerable.Range(1, 3).Select(i => MakePdf(Path.Combine(Dir, "in", "f" + i + ".pdf"), 1)).ToArray();
             CheckBox l_hierarchy = Get<CheckBox>(Scan, "CBMaintainFolderHierarchy");
             l_hierarchy.Checked = true;
-            Run(new[] { l_file });
+            Run(l_files);
             TabControl l_tabs = Get<TabControl>(Scan, "tabControl_split_merge");
             Assert.Equal(1, l_tabs.SelectedIndex);
             Answers.Enqueue(DialogResult.Yes);
             Main.MergeProcessPresenterObj.btn_back.PerformClick();
             Assert.Equal(0, l_tabs.SelectedIndex);
-            Assert.Equal(new[] { l_file }, GridColumn(Scan.gv_Files, 0));
+            Assert.Equal(l_files, GridColumn(Scan.gv_Files, 0));
             Assert.True(l_hierarchy.Checked);
             Scan.btn_merge.PerformClick();
             Pump(() => l_tabs.SelectedIndex == 1 && Main.MergeProcessPresenterObj.btn_back.Enabled);
@@ -149,10 +151,11 @@ namespace PDF_Merge.Tests
             Assert.Equal(0, l_tabs.SelectedIndex);
             Assert.Empty(GridColumn(Scan.gv_Files, 0));
             Assert.False(l_hierarchy.Checked);
+            Assert.Equal(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop), Get<TextBox>(Scan, "txt_savingpath").Text);
             Assert.False(Common.SucessfullyScanned);
-            ChooseFiles(l_file);
+            ChooseFiles(l_files);
             Click(Scan, "btn_addFiles");
-            Assert.Equal(new[] { l_file }, GridColumn(Scan.gv_Files, 0));
+            Assert.Equal(l_files, GridColumn(Scan.gv_Files, 0));
         });
 
         [Fact]

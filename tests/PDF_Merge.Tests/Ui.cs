@@ -169,9 +169,10 @@ namespace PDF_Merge.Tests
         }
 
         /// <summary>
-        /// A PDF whose pages carry body text, a watermark artifact and a watermark annotation.
+        /// A PDF whose pages carry body text, a watermark artifact and a watermark annotation;
+        /// the owner password is the open password unless given.
         /// </summary>
-        public static string MakePdf(string p_path, int p_pages = 2, string p_password = null)
+        public static string MakePdf(string p_path, int p_pages = 2, string p_password = null, string p_ownerPassword = null)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(p_path));
             using (FileStream l_stream = new FileStream(p_path, FileMode.Create))
@@ -179,7 +180,7 @@ namespace PDF_Merge.Tests
                 Document l_doc = new Document(PageSize.A4);
                 PdfWriter l_writer = PdfWriter.GetInstance(l_doc, l_stream);
                 if (p_password != null)
-                    l_writer.SetEncryption(true, p_password, p_password, PdfWriter.AllowPrinting);
+                    l_writer.SetEncryption(true, p_password, p_ownerPassword ?? p_password, PdfWriter.AllowPrinting);
                 l_doc.Open();
                 for (int i = 1; i <= p_pages; i++)
                 {
