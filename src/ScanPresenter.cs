@@ -208,9 +208,10 @@ namespace PDF_Merge
                         }
                         else
                         {
-                            // doc is reset after every successful open. Otherwise a later row that
-                            // fails to open would still see the earlier document and never be
-                            // flagged.
+                            // doc is disposed and reset after every successful open. Otherwise a
+                            // later row that fails to open would still see the earlier document and
+                            // never be flagged.
+                            doc.Dispose();
                             doc = null;
                             row.Cells[2].ReadOnly = true;
                         }
@@ -260,9 +261,9 @@ namespace PDF_Merge
                     // exactly one path per call.
                     m_filePath = new List<string>();
 
-                    // Only ".pdf" or ".PDF" pass this check. A mixed case such as ".Pdf" shows the
-                    // alert and skips every file selected after it.
-                    if (Path.GetExtension(file) == ".pdf" || Path.GetExtension(file) == ".PDF")
+                    // ".pdf" in any case, as the dialog's filter allows, passes this check. Another
+                    // extension shows the alert and skips every file selected after it.
+                    if (string.Equals(Path.GetExtension(file), ".pdf", StringComparison.OrdinalIgnoreCase))
                     {
                         m_filePath.Add(file);
                         DisplayFiles();
@@ -299,6 +300,7 @@ namespace PDF_Merge
                     }
                     else
                     {
+                        doc.Dispose();
                         doc = null;
                         row.Cells[2].ReadOnly = true;
                     }

@@ -186,8 +186,8 @@ namespace PDF_Merge
 			try
 			{
                 // Once a scan has succeeded, a second start does nothing until SucessfullyScanned
-                // is reset by the back button, by ClearDataTable, or by the "No" and "add more
-                // files" paths in Process_RunWorkerCompleted.
+                // is reset by the back button, by ClearDataTable, or by the stopped-scan, "No" or
+                // Cancel, and "add more files" paths in Process_RunWorkerCompleted.
                 if (Common.SucessfullyScanned)
                     return;
                 Checkgrid = 0;
@@ -207,12 +207,13 @@ namespace PDF_Merge
 					{
 						try
 						{
-							// Common.ScanningStop ends the scan early. The completed handler still
-							// runs afterwards and marks the scan as successful.
+							// Common.ScanningStop ends the scan early. The completed handler then
+							// starts no processing.
 							if (Common.ScanningStop)
 								return;
-							// If the file cannot be opened, the document variable keeps its value
-							// from an earlier row, because it is not reset on each pass.
+							// The document is reset on each pass, so a file that cannot be opened
+							// leaves it null.
+							objpdfdocument = null;
 							objpdfdocument = new Aspose.Pdf.Document(dataGridViewRow.Cells[0].Value.ToString());
 						}
 						catch (Exception)
@@ -220,12 +221,14 @@ namespace PDF_Merge
 						}
 						// The && binds tighter than ||, so the "Enter Password" placeholder counts
 						// as missing whether or not the document opened. An empty cell counts only
-						// when no document has been opened yet in this loop.
+						// when this row's file could not be opened.
 						if (objpdfdocument == null && dataGridViewRow.Cells[2].Value.ToString() == string.Empty || dataGridViewRow.Cells[2].Value.ToString() == "Enter Password")
 						{
 							Checkgrid = Checkgrid + 1;
 							IsPasswordEmpty = true;
 						}
+						if (objpdfdocument != null)
+							objpdfdocument.Dispose();
 					}
 				}
 			}
@@ -242,14 +245,23 @@ namespace PDF_Merge
             // changed directly here.
             Common.SucessfullyScanned = true;
             this.BeginInvoke(new Action(() => scanning.Hide()));
+            // A scan stopped with Stop starts no processing; the flag is cleared so that the next
+            // click on Remove scans again.
+            if (Common.ScanningStop)
+            {
+                Common.ScanningStop = false;
+                Common.SucessfullyScanned = false;
+                return;
+            }
             if (IsPasswordEmpty)
 			{
 				this.BeginInvoke(new Action(() => scanning.Hide()));
 				DialogResult resultgridpass = DialogResult.None;
 				resultgridpass = SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", Choice.YesNoCancel, IconType.Question);
-				// "No" sends the user back to the Add tab to enter passwords. f_progressflag is
-				// raised only while the tab is switched.
-				if (resultgridpass == DialogResult.No)
+				// "No" sends the user back to the Add tab to enter passwords, and Cancel does the
+				// same, so that only "Yes" goes on. f_progressflag is raised only while the tab is
+				// switched.
+				if (resultgridpass != DialogResult.Yes)
 				{
 					f_progressflag = true;
 					tabControl_split_merge.SelectedTab = tabPage_AddPDF;

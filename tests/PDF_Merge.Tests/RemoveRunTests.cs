@@ -88,6 +88,31 @@ namespace PDF_Merge.Tests
         });
 
         [Fact]
+        public void CancelOnTheMissingPasswordQuestionOrAStoppedScanStartsNoRun() => Ui(() =>
+        {
+            ChooseFiles(MakePdf(Path.Combine(Dir, "in", "a.pdf"), 1), MakePdf(Path.Combine(Dir, "in", "locked.pdf"), 1, "secret"));
+            Click(Scan, "btn_addFiles");
+            Get<TextBox>(Scan, "txt_savingpath").Text = Dir;
+            TabControl l_tabs = Get<TabControl>(Scan, "tabControl_split_merge");
+            System.ComponentModel.BackgroundWorker l_scan = Get<System.ComponentModel.BackgroundWorker>(Scan, "Process_BWorker");
+            Answers.Enqueue(DialogResult.Cancel);
+            Scan.btn_merge.PerformClick();
+            Pump(() => !l_scan.IsBusy && Answers.Count == 0);
+            Assert.Equal(0, l_tabs.SelectedIndex);
+            // Stop on the spinner, pressed before the scan reaches the protected file.
+            Common.ScanningStop = true;
+            Scan.btn_merge.PerformClick();
+            Pump(() => !l_scan.IsBusy);
+            Pump(() => false, 300);
+            Assert.Equal(0, l_tabs.SelectedIndex);
+            Assert.Single(Alerts);
+            Answers.Enqueue(DialogResult.Yes);
+            Scan.btn_merge.PerformClick();
+            Pump(() => Main.MergeProcessPresenterObj.btn_back.Enabled);
+            Assert.Equal(new[] { Common.Completed, Common.WrongPass }, GridColumn(Get<DataGridView>(Main.MergeProcessPresenterObj, "gv_Status"), 1));
+        });
+
+        [Fact]
         public void RemoveEncryptionAndFolderHierarchyShapeTheOutput() => Ui(() =>
         {
             string l_locked = MakePdf(Path.Combine(Dir, "in", "sub", "locked.pdf"), 1, "secret");
