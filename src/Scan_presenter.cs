@@ -256,8 +256,7 @@ namespace PDF_Merge
             if (IsPasswordEmpty)
 			{
 				this.BeginInvoke(new Action(() => scanning.Hide()));
-				DialogResult resultgridpass = DialogResult.None;
-				resultgridpass = SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", Choice.YesNoCancel, IconType.Question);
+				DialogResult resultgridpass = SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, "You did not enter the password for the protected PDF file(s). Please enter the password or skip the files to proceed", Choice.YesNoCancel, IconType.Question);
 				// "No" sends the user back to the Add tab to enter passwords, and Cancel does the
 				// same, so that only "Yes" goes on. f_progressflag is raised only while the tab is
 				// switched.
@@ -354,8 +353,6 @@ namespace PDF_Merge
                 // The trailing true argument selects preview mode. Page index 0 and the row's
                 // password are passed in.
                 mergeProcess.WatermarkApplyerAspose(path, previewPath, 0, password, ref itxtpdfdocument,null,true);
-                itxtpdfdocument = null;
-                mergeProcess = null;
             }
 
             catch (Exception l_objexcp)
@@ -370,7 +367,6 @@ namespace PDF_Merge
             string l_strFunctionName = "DOChange";
             try
             {
-                m_objDataTable = null;
                 m_objDataTable = p_objDataTable;
                 // The DataSource and the column widths are set only when called from another
                 // thread. A call on the UI thread just stores the table.
@@ -422,7 +418,6 @@ namespace PDF_Merge
                 if (l_Dialog_result == DialogResult.OK)
                 {
                     m_folderPath = l_objfolderBrowserDialog.SelectedPath;
-                    Common.IsEmpty = false;
                     Common.IsEmpty = false;
 					m_oWorker.RunWorkerAsync();
                     System.Windows.Forms.Application.DoEvents();
@@ -572,10 +567,7 @@ namespace PDF_Merge
                 DialogResult l_Dialog_result = l_objfolderBrowserDialog.ShowDialog();
                 if (l_Dialog_result == DialogResult.OK)
                 {
-                    // The setter already writes to txt_savingpath, so the next line sets the same
-                    // value again.
                     userSelectedFilePathSource = l_objfolderBrowserDialog.SelectedPath;
-                    this.txt_savingpath.Text = l_objfolderBrowserDialog.SelectedPath;
 
                     if (userSelectedFilePathSource != null)
                     {
@@ -643,8 +635,7 @@ namespace PDF_Merge
                     // OK.
                     if (Common.IsDemo)
                     {
-                        string msg = string.Empty;
-                        msg = "Demo version will process first 5 PDF files and watermark with PrinoVex word.";
+                        string msg = "Demo version will process first 5 PDF files and watermark with PrinoVex word.";
                         if (SysUtil.ShowAlert(Common.COMPANY + " " + Common.ProductName, msg, Choice.OK, IconType.Warning) == DialogResult.OK)
                         {
                             Common.isExtract = true;
@@ -652,7 +643,6 @@ namespace PDF_Merge
                             // Selecting handler cancels any move to the status tab.
                             tabControl_split_merge.SelectedIndex = 1;
                             Common.isExtract = false;
-                            DataTable dt = new DataTable();
                             // The shared process presenter from MainForm is placed on the status
                             // tab each time, and output goes into a fixed subfolder under the
                             // chosen destination.
@@ -669,7 +659,6 @@ namespace PDF_Merge
                         Common.isExtract = true;
                         tabControl_split_merge.SelectedIndex = 1;
                         Common.isExtract = false;
-                        DataTable dt = new DataTable();
                         tab_status.Controls.Add(_mainform.MergeProcessPresenterObj);
                         _mainform.MergeProcessPresenterObj.Visible = true;
                         _mainform.MergeProcessPresenterObj.SetDataTableToGrid(m_objDataTable, txt_savingpath.Text + "\\PrinoVex PDF Watermark Remover", m_folderPath);
@@ -956,8 +945,6 @@ namespace PDF_Merge
 				m_objPresenter.AddColumsInGridView();
 				m_objPresenter.SetColumnsWidth();
 				getDatatable(m_objDataTable);
-				Type colorType = typeof(System.Drawing.Color);
-				PropertyInfo[] colorMembers = colorType.GetProperties(BindingFlags.DeclaredOnly |  BindingFlags.Static | BindingFlags.Public);
 
 			}
 			catch (Exception ex)
@@ -1157,7 +1144,6 @@ namespace PDF_Merge
                     if (gv_Files.SelectedRows.Count > 0)
                     {
 
-                        int count = gv_Files.Rows.Count;
                         int selectedrowindex = gv_Files.SelectedCells[0].OwningRow.Index;
                         if (selectedrowindex == 0)
                         {
@@ -1290,7 +1276,6 @@ namespace PDF_Merge
                     if (gv_Files.SelectedRows.Count > 0)
                     {
 
-                        int count = gv_Files.Rows.Count;
                         int selectedrowindex = gv_Files.SelectedCells[0].OwningRow.Index;
                         if (selectedrowindex == gv_Files.RowCount - 1)
                         {
