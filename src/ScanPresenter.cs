@@ -142,7 +142,7 @@ namespace PDF_Merge
                         }
                         else
                             Common.IsEmpty = false;
-                        foreach (var AddedFile in filePaths)
+                        foreach (var file in filePaths)
                         {
                             // Checked before each file. Rows added before the stop stay in the
                             // table.
@@ -156,20 +156,20 @@ namespace PDF_Merge
                                 {
                                     // b_result stays true once any file is a duplicate, so the
                                     // IsDublicate flag below reports every duplicate skipped.
-                                    if (checkFileAlreadyAdded(AddedFile))
+                                    if (checkFileAlreadyAdded(file))
                                     {
                                         b_result = true;
                                         continue;
                                     }
                                 }
                                 DataRow row = m_objDataTable.NewRow();
-                                row[0] = AddedFile;
+                                row[0] = file;
                                 // Integer division truncates. A 1500-byte file shows as 1 KB, and
                                 // anything under 1024 bytes shows as 0.
-                                row[1] = new FileInfo(AddedFile).Length / 1024;
+                                row[1] = new FileInfo(file).Length / 1024;
                                 m_objDataTable.Rows.Add(row);
-                                f_lstFileName.Add(AddedFile);
-                                Common.f_lstFileName.Add(AddedFile);
+                                f_lstFileName.Add(file);
+                                Common.f_lstFileName.Add(file);
                             }
                         }
                     }
