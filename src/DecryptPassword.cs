@@ -72,9 +72,9 @@ using SYSLocalLibrary;
 
     }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    private void sysButton1_Click(object sender, EventArgs e)
+    private void btn_ok_Click(object sender, EventArgs e)
     {
-      string s_funcName = "sysButton1_Click";
+      string s_funcName = "btn_ok_Click";
 
       try
       {
@@ -154,7 +154,7 @@ using SYSLocalLibrary;
       this.btn_ok.TabIndex = 4;
       this.btn_ok.Text = "Ok";
       this.btn_ok.UseVisualStyleBackColor = false;
-      this.btn_ok.Click += new System.EventHandler(this.sysButton1_Click);
+      this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
       // 
       // btn_skip
       // 

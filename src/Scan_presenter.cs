@@ -93,7 +93,7 @@ namespace PDF_Merge
         private System.ComponentModel.BackgroundWorker backgroundWorker1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.CheckBox CBMaintainFolderHierarchy;
-        public SysFramework.Tools.SysButton.SysButton sysButton1;
+        public SysFramework.Tools.SysButton.SysButton btn_preview;
         private SysFramework.Tools.SysMenuStrip.SysMenuStrip sysMenuStrip1;
         private System.Windows.Forms.ToolStripMenuItem file_toolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addfiles_toolStripMenuItem;
@@ -1883,7 +1883,7 @@ namespace PDF_Merge
         {
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void sysButton1_Click(object sender, EventArgs e)
+        private void btn_preview_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1955,7 +1955,7 @@ namespace PDF_Merge
             this.tabPage_AddPDF = new System.Windows.Forms.TabPage();
             this.Grid_tableLayoutPanel = new SysFramework.Tools.SysTableLayout.SysTableLayoutPanel();
             this.sysPanel1 = new SysFramework.Tools.SysPanel.SysPanel();
-            this.sysButton1 = new SysFramework.Tools.SysButton.SysButton();
+            this.btn_preview = new SysFramework.Tools.SysButton.SysButton();
             this.btn_merge = new SysFramework.Tools.SysButton.SysButton();
             this.sysLabel1 = new SysFramework.Tools.SysLabel.SysLabel();
             this.pnl_gridView = new SysFramework.Tools.SysPanel.SysPanel();
@@ -2155,7 +2155,7 @@ namespace PDF_Merge
             // 
             this.sysPanel1.BackgroundImage = global::PDF_Merge.Properties.Resources.back;
             this.Grid_tableLayoutPanel.SetColumnSpan(this.sysPanel1, 2);
-            this.sysPanel1.Controls.Add(this.sysButton1);
+            this.sysPanel1.Controls.Add(this.btn_preview);
             this.sysPanel1.Controls.Add(this.btn_merge);
             this.sysPanel1.Controls.Add(this.sysLabel1);
             this.sysPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -2169,19 +2169,19 @@ namespace PDF_Merge
             this.sysPanel1.Size = new System.Drawing.Size(939, 33);
             this.sysPanel1.TabIndex = 3;
             // 
-            // sysButton1
+            // btn_preview
             // 
-            this.sysButton1.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.sysButton1.ForeColor = System.Drawing.Color.MidnightBlue;
-            this.sysButton1.Location = new System.Drawing.Point(671, 4);
-            this.sysButton1.Margin = new System.Windows.Forms.Padding(0);
-            this.sysButton1.Name = "sysButton1";
-            this.sysButton1.Size = new System.Drawing.Size(117, 26);
-            this.sysButton1.TabIndex = 1;
-            this.sysButton1.Text = "&Preview";
-            this.toolTip1.SetToolTip(this.sysButton1, "Alt + P");
-            this.sysButton1.UseVisualStyleBackColor = false;
-            this.sysButton1.Click += new System.EventHandler(this.sysButton1_Click);
+            this.btn_preview.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btn_preview.ForeColor = System.Drawing.Color.MidnightBlue;
+            this.btn_preview.Location = new System.Drawing.Point(671, 4);
+            this.btn_preview.Margin = new System.Windows.Forms.Padding(0);
+            this.btn_preview.Name = "btn_preview";
+            this.btn_preview.Size = new System.Drawing.Size(117, 26);
+            this.btn_preview.TabIndex = 1;
+            this.btn_preview.Text = "&Preview";
+            this.toolTip1.SetToolTip(this.btn_preview, "Alt + P");
+            this.btn_preview.UseVisualStyleBackColor = false;
+            this.btn_preview.Click += new System.EventHandler(this.btn_preview_Click);
             // 
             // btn_merge
             // 

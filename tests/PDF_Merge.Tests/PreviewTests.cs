@@ -20,7 +20,7 @@ namespace PDF_Merge.Tests
                 f.Close();
                 return true;
             };
-            Scan.sysButton1.PerformClick();
+            Scan.btn_preview.PerformClick();
             return l_shown;
         }
 

@@ -35,7 +35,7 @@ namespace PDF_Merge.Tests
             TabControl l_tabs = Get<TabControl>(Scan, "tabControl_split_merge");
             Assert.Equal(new[] { "Add", "Remove" }, l_tabs.TabPages.Cast<TabPage>().Select(t => t.Text.Trim()));
             Assert.Equal(new[] { "Selected File(s)", "Size (KB)", "Password" }, Get<System.Data.DataTable>(Get<object>(Scan, "m_objPresenter"), "m_objDataTable").Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
-            foreach (string l_name in new[] { "btn_addFiles", "btn_addFolders", "btn_changepath", "sysButton1", "btn_merge" })
+            foreach (string l_name in new[] { "btn_addFiles", "btn_addFolders", "btn_changepath", "btn_preview", "btn_merge" })
                 Assert.True(Get<Button>(Scan, l_name).Visible && Get<Button>(Scan, l_name).Enabled, l_name);
             Button l_remove = Scan.btn_merge;
             Assert.True(Main.ClientRectangle.Contains(Main.PointToClient(l_remove.PointToScreen(new System.Drawing.Point(l_remove.Width, l_remove.Height)))), "Remove is cut off");
